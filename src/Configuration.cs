@@ -111,7 +111,7 @@ namespace OvuWin
 		{
 			XmlSerializer mySerializer = new XmlSerializer(typeof(Configuration));
 			Configuration tempClass;
-			StreamReader myReader;
+			StreamReader myReader = null;
 			try
 			{
 				myReader = File.OpenText(fileName);
@@ -123,6 +123,8 @@ namespace OvuWin
 			{
 				// Any failure, such as a missing file or malformed XML, yields a fresh default
 				// configuration instead of an error.
+				if (myReader != null)
+					myReader.Close();
 				tempClass = new Configuration();
 				return tempClass;
 			}
