@@ -69,6 +69,10 @@ namespace OvuWin
 
                 lastPeriod = lastPeriod.AddDays(shiftFactor);
             }
+            // Stepping backward meets the month's last such cycle first; step back to its earliest,
+            // as stepping forward finds, so a period that starts late the month before is marked too.
+            while (shiftFactor < 0 && lastPeriod.AddDays(DISCHARGE - CycleLength).Month == monthToShow.Month && lastPeriod.AddDays(DISCHARGE - CycleLength).Year == monthToShow.Year)
+                lastPeriod = lastPeriod.AddDays(-CycleLength);
 
             prevPeriod = lastPeriod;                                      
             // Ovulation falls LuthealPhase days before a period, e.g. a period on the 30th with 14

@@ -21,6 +21,7 @@ namespace OvuWin
             // The stored value is the assembly path, so moving the executable makes
             // IsAutoStartEnabled false.
             rkApp.SetValue(VALUE_NAME, Assembly.GetExecutingAssembly().Location);
+            rkApp.Close();
         }
 
         public static bool IsAutoStartEnabled
@@ -31,6 +32,7 @@ namespace OvuWin
                 if (rkApp == null)
                     return false;
                 string value = (string)rkApp.GetValue(VALUE_NAME);
+                rkApp.Close();
                 if (value == null)
                     return false;
                 // An entry pointing to a different path counts as disabled.
@@ -47,6 +49,7 @@ namespace OvuWin
                 rkApp.DeleteValue(VALUE_NAME);
             }
             catch (Exception) { }
+            rkApp.Close();
         }
     }
 }

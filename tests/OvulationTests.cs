@@ -29,6 +29,11 @@ namespace OvuWin.Tests
 
             Assert.Equal(new[] { O, N, N, N, N, N, N, N, N, N, N, N, P, P, P, P, P, N, N, N, N, N, O, O, G, G, L, B, O, N, N }, data.MonthCalendar);
             Assert.Equal(new DateTime(2026, 10, 20), data.DueDate);
+
+            // July 2026 holds the end of a period from June 28 and a whole one from July 26.
+            data = new Ovulation().ComputeOvulation(new DateTime(2026, 8, 23), 28, 14, new DateTime(2026, 7, 1));
+
+            Assert.Equal(new[] { P, P, N, N, N, N, N, O, O, G, G, L, B, O, N, N, N, N, N, N, N, N, N, N, N, P, P, P, P, P, N }, data.MonthCalendar);
         }
 
         [Fact]
