@@ -63,8 +63,8 @@ namespace OvuWin
             {
                 // Requires a positive CycleLength. Stops at the first cycle whose start plus
                 // DISCHARGE days lies in the shown month.
-                DateTime newPeriodDate = lastPeriod.AddDays(DISCHARGE), thisPeriodDate;
-                if (newPeriodDate.Month == monthToShow.Month && ((thisPeriodDate = lastPeriod.AddDays(DISCHARGE)).Year == monthToShow.Year))
+                DateTime newPeriodDate = lastPeriod.AddDays(DISCHARGE);
+                if (newPeriodDate.Month == monthToShow.Month && newPeriodDate.Year == monthToShow.Year)
                     break;
 
                 lastPeriod = lastPeriod.AddDays(shiftFactor);
@@ -126,7 +126,7 @@ namespace OvuWin
             }
         }
 
-        public OvulationData ComputeOvulation(DateTime lastPeriod, int cycleLength, int luthealLength, DateTime showDate)
+        public OvulationData ComputeOvulation(DateTime lastPeriod, int cycleLength, int luthealLength, DateTime monthToShow)
         {
             // The same OvulationData instance is returned on every call, so each call overwrites
             // what earlier callers hold.
@@ -136,7 +136,6 @@ namespace OvuWin
                 LuthealPhase = luthealLength;   
                 CycleLength = cycleLength;
  
-                DateTime monthToShow = showDate;
                 ComputeFirstPeriod( LastPeriod, monthToShow);
 
                 userPeriodDetails.MonthName = GetCurrentMonthName(monthToShow);             
