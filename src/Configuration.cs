@@ -125,8 +125,7 @@ namespace OvuWin
 				// configuration instead of an error.
 				if (myReader != null)
 					myReader.Close();
-				tempClass = new Configuration();
-				return tempClass;
+				return new Configuration();
 			}
 		}
 
